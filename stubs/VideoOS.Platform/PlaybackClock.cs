@@ -1,0 +1,64 @@
+// Stand-in for the playback engine of the VideoOS.Platform SDK (see Platform.cs): a clock that
+// the playback commands drive and that tells its time to the receivers while it runs.
+using System;
+using System.Windows.Forms;
+using VideoOS.Platform.Messaging;
+using Message = VideoOS.Platform.Messaging.Message;
+
+namespace VideoOS.Platform.Playback
+{
+    public class PlaybackClock
+    {
+        internal static readonly PlaybackClock Instance = new PlaybackClock();
+
+        private readonly Timer _timer = new Timer { Interval = 100 };
+        private DateTime _time = DateTime.Now;
+        private DateTime _lastAdvance = DateTime.Now;
+        private int _direction = 1;
+        private double _speed = 1;
+
+        private PlaybackClock()
+        {
+            _timer.Tick += (sender, e) =>
+                EnvironmentManager.Instance.SendMessage(new Message("SmartClient.PlaybackCurrentTimeIndication", CurrentTime));
+        }
+
+        public DateTime CurrentTime
+        {
+            get
+            {
+                DateTime now = DateTime.Now;
+                if (_timer.Enabled)
+                    _time = _time.AddTicks((long)((now - _lastAdvance).Ticks * _speed * _direction));
+                _lastAdvance = now;
+                return _time;
+            }
+        }
+
+        /// <summary>
+        /// Goto sets the time, PlayForward and PlayReverse run the clock, PlayStop stops it, and
+        /// any other command plays on in the same direction at the new speed.
+        /// </summary>
+        internal void Run(PlaybackCommandData command)
+        {
+            _ = CurrentTime;
+            switch (command.Command)
+            {
+                case "Goto":
+                    _time = command.DateTime;
+                    return;
+                case "PlayStop":
+                    _timer.Stop();
+                    return;
+                case "PlayForward":
+                    _direction = 1;
+                    break;
+                case "PlayReverse":
+                    _direction = -1;
+                    break;
+            }
+            _speed = command.Speed;
+            _timer.Start();
+        }
+    }
+}
