@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
+using VideoOS.Platform.Client;
 
 namespace QuavoNia.Tests
 {
@@ -139,6 +140,42 @@ namespace QuavoNia.Tests
         public static string[] Names(ComboBox list)
         {
             return list.Items.Cast<object>().Select(item => item.ToString()).ToArray();
+        }
+    }
+
+    /// <summary>Tests of MainForm against the server stand-in; the forms they show are disposed after each.</summary>
+    public abstract class FormTests
+    {
+        protected readonly List<Form> Forms = new List<Form>();
+
+        protected MainForm Show(params string[] args)
+        {
+            var form = Ui.Show(new[] { "-ip", Vms.Site.Address }.Concat(args).ToArray());
+            Forms.Add(form);
+            return form;
+        }
+
+        [TearDown]
+        public virtual void Close()
+        {
+            Forms.ForEach(form => form.Dispose());
+            Forms.Clear();
+            Vms.Site.Take(0);
+        }
+
+        protected static T Get<T>(MainForm form, string name)
+        {
+            return Ui.Field<T>(form, name);
+        }
+
+        protected static ImageViewerControl Viewer(MainForm form)
+        {
+            return Get<ImageViewerControl>(form, "_imageViewerControl");
+        }
+
+        protected static bool Connected(ImageViewerControl viewer)
+        {
+            return Ui.Field<bool>(viewer, "_connected");
         }
     }
 }

@@ -11,40 +11,8 @@ using VideoOS.Platform.Client;
 
 namespace QuavoNia.Tests
 {
-    public class LiveTests
+    public class LiveTests : FormTests
     {
-        private readonly List<Form> _forms = new List<Form>();
-
-        private MainForm Show(params string[] args)
-        {
-            var form = Ui.Show(new[] { "-ip", Vms.Site.Address }.Concat(args).ToArray());
-            _forms.Add(form);
-            return form;
-        }
-
-        [TearDown]
-        public void Close()
-        {
-            _forms.ForEach(form => form.Dispose());
-            _forms.Clear();
-            Vms.Site.Take(0);
-        }
-
-        private static T Get<T>(MainForm form, string name)
-        {
-            return Ui.Field<T>(form, name);
-        }
-
-        private static ImageViewerControl Viewer(MainForm form)
-        {
-            return Get<ImageViewerControl>(form, "_imageViewerControl");
-        }
-
-        private static bool Connected(ImageViewerControl viewer)
-        {
-            return Ui.Field<bool>(viewer, "_connected");
-        }
-
         [Test]
         public void IpConnectsAndBothListsHoldTheSiteCameras()
         {
@@ -66,7 +34,7 @@ namespace QuavoNia.Tests
             using (var guarded = new Vms("--user", "operator", "--password", "secret"))
             {
                 var form = Ui.Show("-ip", guarded.Address, "-user", "operator", "-password", "secret");
-                _forms.Add(form);
+                Forms.Add(form);
                 Assert.That(Ui.Names(Get<ComboBox>(form, "_cameraComboBox")), Is.EqualTo(Vms.Cameras));
 
                 var texts = Ui.MessageBoxes(() => form.ProcessParameters(null, new[] { "-user", "operator", "-password", "wrong" }));
