@@ -16,9 +16,9 @@ namespace VideoOS.Platform
 
     public static class Kind
     {
-        public static readonly Guid Camera = new Guid("5135ba21-f1dc-4321-806a-6ce2017343c0");
-        internal static readonly Guid Server = new Guid("2a6e8a80-6b2c-4a7c-9d3e-3f0c2f3b4a10");
-        internal static readonly Guid Preset = new Guid("9b2c5a1e-0d4f-4c8e-a3b7-6e1f2d3c4b50");
+        public static readonly Guid Camera = new Guid("83084000-7c26-4e57-b81e-8462d3b1b004");
+        internal static readonly Guid Server = new Guid("632a6650-acbe-4494-87a3-b0922cca8ea2");
+        internal static readonly Guid Preset = new Guid("ecceeb39-a057-4c59-9317-1c8d41049fc7");
     }
 
     public class FQID
@@ -99,10 +99,13 @@ namespace VideoOS.Platform
             }
         }
 
-        /// <summary>Sends the message to a camera or preset on its server.</summary>
+        /// <summary>Sends the message to a camera or preset on its server; with no destination it stays here.</summary>
         public void SendMessage(Message message, FQID destination)
         {
-            SDK.Environment.Connection(destination.ServerUri).Send(destination, message);
+            if (destination == null)
+                SendMessage(message);
+            else
+                SDK.Environment.Connection(destination.ServerUri).Send(destination, message);
         }
     }
 }

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using NUnit.Framework;
 using VideoOS.Platform;
-using VideoOS.Platform.Client;
 
 namespace QuavoNia.Tests
 {
