@@ -26,7 +26,6 @@ namespace VideoOS.Platform.SDK
         public static void Initialize()
         {
             RemoveAllServers();
-            EnvironmentManager.Instance.Mode = Mode.ClientLive;
         }
 
         public static void RemoveAllServers()

@@ -36,7 +36,7 @@ namespace QuavoNia.Tests
             _process = Process.Start(info);
             _process.OutputDataReceived += (sender, e) => { lock (_lines) if (e.Data != null) _lines.Add(e.Data); };
             _process.BeginOutputReadLine();
-            Ui.Until(() => Take(1).Length == 1);
+            Take(1);
         }
 
         public string Address { get { return "127.0.0.1:" + Port; } }
