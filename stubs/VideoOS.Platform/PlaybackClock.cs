@@ -27,12 +27,18 @@ namespace VideoOS.Platform.Playback
         {
             get
             {
-                DateTime now = DateTime.Now;
-                if (_timer.Enabled)
-                    _time = _time.AddTicks((long)((now - _lastAdvance).Ticks * _speed * _direction));
-                _lastAdvance = now;
+                Advance();
                 return _time;
             }
+        }
+
+        /// <summary>Moves the time on by the real time since the last advance, while the clock runs.</summary>
+        private void Advance()
+        {
+            DateTime now = DateTime.Now;
+            if (_timer.Enabled)
+                _time = _time.AddTicks((long)((now - _lastAdvance).Ticks * _speed * _direction));
+            _lastAdvance = now;
         }
 
         /// <summary>
@@ -41,7 +47,7 @@ namespace VideoOS.Platform.Playback
         /// </summary>
         internal void Run(PlaybackCommandData command)
         {
-            _ = CurrentTime;
+            Advance();
             switch (command.Command)
             {
                 case "Goto":
