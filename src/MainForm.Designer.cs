@@ -400,7 +400,7 @@ namespace QuavoNia
             // focusNButton
             // 
             this.focusNButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.focusNButton.ImageIndex = 3;
+            this.focusNButton.ImageIndex = 2;
             this.focusNButton.ImageList = this.imageList1;
             this.focusNButton.Location = new System.Drawing.Point(594, 2);
             this.focusNButton.Name = "focusNButton";
@@ -428,7 +428,7 @@ namespace QuavoNia
             // focusFButton
             // 
             this.focusFButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.focusFButton.ImageIndex = 2;
+            this.focusFButton.ImageIndex = 3;
             this.focusFButton.ImageList = this.imageList1;
             this.focusFButton.Location = new System.Drawing.Point(558, 2);
             this.focusFButton.Name = "focusFButton";

@@ -362,15 +362,16 @@ namespace QuavoNia
                     {
                         EnvironmentManager.Instance.Mode = Mode.ClientPlayback;
                         // Disabling the play buttons is what the speed handler reads as "playback
-                        // running". The Goto and PlayForward commands use fresh objects, so
-                        // _playbackCommand keeps no command and a later speed change sends "Play".
+                        // running". PlayForward goes through _playbackCommand, so a later speed
+                        // change resends it.
                         TogglePlay(false);
                         var playbackCommand = new PlaybackCommandData { Command = "Goto", DateTime = _gotoTime.Value };
 
                         EnvironmentManager.Instance.SendMessage(new Message("SmartClient.PlaybackCommand", playbackCommand));
-                        playbackCommand = new PlaybackCommandData { Command = "PlayForward" };
+                        _playbackCommand.Command = "PlayForward";
+                        _playbackCommand.Speed = _speed;
 
-                        EnvironmentManager.Instance.SendMessage(new Message("SmartClient.PlaybackCommand", playbackCommand));
+                        EnvironmentManager.Instance.SendMessage(new Message("SmartClient.PlaybackCommand", _playbackCommand));
 
                     }
                     else

@@ -42,8 +42,8 @@ namespace VideoOS.Platform.Playback
         }
 
         /// <summary>
-        /// Goto sets the time, PlayForward and PlayReverse run the clock, PlayStop stops it, and
-        /// any other command plays on in the same direction at the new speed.
+        /// Goto sets the time, PlayForward and PlayReverse run the clock at the command's speed,
+        /// PlayStop stops it, and any other command is not recognised and changes nothing.
         /// </summary>
         internal void Run(PlaybackCommandData command)
         {
@@ -62,6 +62,8 @@ namespace VideoOS.Platform.Playback
                 case "PlayReverse":
                     _direction = -1;
                     break;
+                default:
+                    return;
             }
             _speed = command.Speed;
             _timer.Start();

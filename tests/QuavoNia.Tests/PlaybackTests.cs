@@ -152,7 +152,7 @@ namespace QuavoNia.Tests
             var speed = Get<TrackBar>(form, "speedTrackBar");
             for (int value = 0; value <= 8; value++)
                 speed.Value = value;
-            Assert.That(Sent(), Is.EqualTo(new[] { 0.0625, 0.125, 0.25, 0.5, 1, 2, 4, 8, 16 }.Select(rate => "Play " + rate)));
+            Assert.That(Sent(), Is.EqualTo(new[] { 0.0625, 0.125, 0.25, 0.5, 1, 2, 4, 8, 16 }.Select(rate => "PlayForward " + rate)));
             Assert.That(Direction(), Is.EqualTo(1));
             Assert.That((Times.Last() - Times.First()).TotalSeconds, Is.GreaterThan(4), "16 times as fast as real time");
 
