@@ -364,7 +364,7 @@ namespace QuavoNia
                         // Disabling the play buttons is what the speed handler reads as "playback
                         // running". PlayForward goes through _playbackCommand, so a later speed
                         // change resends it.
-                        TogglePlay(false);
+                        EnablePlayButtons(false);
                         var playbackCommand = new PlaybackCommandData { Command = "Goto", DateTime = _gotoTime.Value };
 
                         EnvironmentManager.Instance.SendMessage(new Message("SmartClient.PlaybackCommand", playbackCommand));
@@ -614,18 +614,18 @@ namespace QuavoNia
         /// True means idle: play, reverse and goto are enabled and pause and stop are disabled.
         /// False means the reverse.
         /// </summary>
-        private void TogglePlay(bool play)
+        private void EnablePlayButtons(bool enable)
         {
-            playBackwardButton.Enabled = play;
-            playForwardButton.Enabled = play;
-            pauseButton.Enabled = !play;
-            stopButton.Enabled = !play;
-            gotoButton.Enabled = play;
+            playBackwardButton.Enabled = enable;
+            playForwardButton.Enabled = enable;
+            pauseButton.Enabled = !enable;
+            stopButton.Enabled = !enable;
+            gotoButton.Enabled = enable;
         }
 
         private void playForwardButton_Click(object sender, EventArgs e)
         {
-            TogglePlay(false);
+            EnablePlayButtons(false);
             _untilTime = null;
             // The shared _playbackCommand keeps the direction so a speed change can resend it. The
             // end time is cleared so manual playback is not cut off.
@@ -670,12 +670,12 @@ namespace QuavoNia
                 _imageViewerControl.Selected = true;
 
             }
-            TogglePlay(true);
+            EnablePlayButtons(true);
         }
 
         private void pauseButton_Click(object sender, EventArgs e)
         {
-            TogglePlay(true);
+            EnablePlayButtons(true);
             PlaybackCommandData playbackCommand = new PlaybackCommandData { Command = "PlayStop" };
             EnvironmentManager.Instance.SendMessage(new Message("SmartClient.PlaybackCommand", playbackCommand));
             EnvironmentManager.Instance.Mode = Mode.ClientPlayback;
@@ -684,7 +684,7 @@ namespace QuavoNia
 
         private void stopButton_Click(object sender, EventArgs e)
         {
-            TogglePlay(true);
+            EnablePlayButtons(true);
             // This sends the same PlayStop as pause.
             PlaybackCommandData playbackCommand = new PlaybackCommandData {Command = "PlayStop"};
             EnvironmentManager.Instance.SendMessage(new Message("SmartClient.PlaybackCommand", playbackCommand));
@@ -693,7 +693,7 @@ namespace QuavoNia
 
         private void playBackwardButton_Click(object sender, EventArgs e)
         {
-            TogglePlay(false);
+            EnablePlayButtons(false);
             _untilTime = null;
             // Same as play forward, in reverse.
             _playbackCommand.Command = "PlayReverse";
