@@ -129,7 +129,7 @@ namespace QuavoNia
             toolTip1.SetToolTip(pictureBox2, Translate(pictureBox2.Tag.ToString()));
         }
 
-        private void BrushUpUi(bool noPtz)
+        private void ArrangePanels(bool noPtz)
         {
             // In live mode the splitter sits at the full height, which hides the bottom panel
             // holding the playback controls. In playback mode that panel keeps 68 px, e.g. a
@@ -262,7 +262,7 @@ namespace QuavoNia
                 if (parameters[PresetCmd] != null)
                     _preset = parameters[PresetCmd];
 
-                 BrushUpUi(noPtz);
+                ArrangePanels(noPtz);
 
                 if (TryReconnect())
                 {
