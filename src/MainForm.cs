@@ -345,7 +345,7 @@ namespace QuavoNia
                     }
 
                     if (_cameraListFile != null)
-                        CameraList(_cameraListFile);
+                        WriteCameraList(_cameraListFile);
 
                     // Shared.Camera is the target of the PTZ, zoom and lens messages.
                     if (camera != null)
@@ -391,7 +391,7 @@ namespace QuavoNia
             }
         }
 
-        private void CameraList(string cameraListFile)
+        private void WriteCameraList(string cameraListFile)
         {
             try
             {
