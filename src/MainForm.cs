@@ -28,7 +28,7 @@ namespace QuavoNia
         private const string GotoCmd = "goto";
         private const string UntilCmd = "until";
         private const string NoPtzCmd = "noptz";
-        private const string ListCameras = "ListCameras";
+        private const string ListCamerasCmd = "ListCameras";
         private const bool MaintainImageAspectRatio = true;
 
 
@@ -252,9 +252,9 @@ namespace QuavoNia
                     else
                         _untilTime = null;
                 }
-                if (parameters[ListCameras] != null)
+                if (parameters[ListCamerasCmd] != null)
                 {
-                    _cameraListFile = parameters[ListCameras];
+                    _cameraListFile = parameters[ListCamerasCmd];
                 }
 
                 bool noPtz = parameters[NoPtzCmd] != null;
